@@ -2209,6 +2209,37 @@ namespace GameDevCalc
 					Comment = "(" + v1.GetShortString() + ") / (" + v2.GetShortString() + ")";
 					break;
 
+				case OP_2.MOD:
+					// Same operands as DIV; each remainder takes the sign of v1: -7.5 mod 3 gives
+					// -1.5.
+					if (v2.ComponentCount == 1)
+					{
+						ComponentCount = v1.ComponentCount;
+						if (v2[0] == 0.0)
+						{
+							ShowInfoError("Division by zero.");
+							return;
+						}
+						for (int i = 0; i < ComponentCount; i++)
+						{
+							r[i] = v1[i] % v2[0];
+						}
+					}
+					else
+					{
+						for (int i = 0; i < ComponentCount; i++)
+						{
+							if (v2[i] == 0.0)
+							{
+								ShowInfoError("Division by zero.");
+								return;
+							}
+							r[i] = v1[i] % v2[i];
+						}
+					}
+					Comment = "(" + v1.GetShortString() + ") mod (" + v2.GetShortString() + ")";
+					break;
+
 				case OP_2.LINEAR:
 					// Return A,B coefficients for linear function
 					// that passes through points v1, v2.
