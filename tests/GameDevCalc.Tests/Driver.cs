@@ -6,6 +6,8 @@
  */
 using System;
 using System.IO;
+using System.Linq;
+using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -26,6 +28,9 @@ namespace GameDevCalc.Tests
             ConfigFile = Path.Combine(Home, "GameDevCalc", "GameDevCalc.cfg");
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // Xvfb starts the pointer mid-screen, over the window, where it would raise hover help.
+            Rectangle Screen = System.Windows.Forms.Screen.PrimaryScreen.Bounds;
+            Cursor.Position = new Point(Screen.Right - 1, Screen.Bottom - 1);
         }
 
         /// <summary>
@@ -64,7 +69,7 @@ namespace GameDevCalc.Tests
         public ListBox Memory { get { return Get<ListBox>("ListMemory"); } }
         public Value Top { get { return (Value)Stack.Items[Stack.Items.Count - 1]; } }
         public string Info { get { return Get<Label>("InfoLabel").Text; } }
-        public bool InfoIsRed { get { return Get<Panel>("InfoPanel").BackColor == System.Drawing.Color.Red; } }
+        public bool InfoIsRed { get { return Get<Panel>("InfoPanel").BackColor == Color.Red; } }
 
         /// <summary>
         /// Types into a box as a user does, which marks it modified.
@@ -92,8 +97,13 @@ namespace GameDevCalc.Tests
                 Stack.Items.Add(Parse(S));
         }
 
+        /// <summary>
+        /// "" gives an empty Value, a separator.
+        /// </summary>
         public static Value Parse(string S)
         {
+            if (S.Length == 0)
+                return new Value();
             double[] C = new double[4];
             string[] Parts = S.Split(' ');
             for (int i = 0; i < Parts.Length; i++)
@@ -105,16 +115,16 @@ namespace GameDevCalc.Tests
         /// Raises a drop of a list entry on a control, at a point given in that control's client
         /// coordinates.
         /// </summary>
-        public void Drop(string Handler, Control Target, Form1.SELECTED_LIST_BOX Sender, Value V, System.Drawing.Point At)
+        public void Drop(string Handler, Control Target, Form1.SELECTED_LIST_BOX Sender, Value V, Point At)
         {
-            System.Drawing.Point P = Target.PointToScreen(At);
+            Point P = Target.PointToScreen(At);
             DataObject Data = new DataObject(new MyDragData(Sender, V));
             Call(Form, Handler, Target, new DragEventArgs(Data, 0, P.X, P.Y, DragDropEffects.Move, DragDropEffects.Move));
         }
 
         /// <summary>
-        /// Runs Step; the first modal window it opens is handed to Answer. Returns that window's
-        /// caption, or null when none opened.
+        /// Runs Step; the modal window it opens (the newest one) is handed to Answer. Returns that
+        /// window's caption, or null when none opened.
         /// </summary>
         public static string Answer(Action Step, Action<Form> Answer)
         {
@@ -124,15 +134,12 @@ namespace GameDevCalc.Tests
                 T.Interval = 50;
                 T.Tick += delegate
                 {
-                    foreach (Form F in Application.OpenForms)
+                    Form Newest = Application.OpenForms.Cast<Form>().LastOrDefault(F => F.Modal && F.Visible);
+                    if (Newest != null)
                     {
-                        if (F.Modal && F.Visible)
-                        {
-                            T.Stop();
-                            Caption = F.Text;
-                            Answer(F);
-                            return;
-                        }
+                        T.Stop();
+                        Caption = Newest.Text;
+                        Answer(Newest);
                     }
                 };
                 T.Start();
