@@ -98,6 +98,19 @@ namespace GameDevCalc.Tests
         }
 
         /// <summary>
+        /// Pushes the operands, one vector per '|' and newest last ("1 2|3"; "" for none), clicks
+        /// the operation's button and returns how many entries it added.
+        /// </summary>
+        public int Operate(string Button, string Operands)
+        {
+            if (Operands.Length > 0)
+                Push(Operands.Split('|'));
+            int Count = Stack.Items.Count;
+            Click(Button);
+            return Stack.Items.Count - Count;
+        }
+
+        /// <summary>
         /// "" gives an empty Value, a separator.
         /// </summary>
         public static Value Parse(string S)

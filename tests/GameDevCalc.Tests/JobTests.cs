@@ -267,9 +267,6 @@ namespace GameDevCalc.Tests
             }
         }
 
-        /// <summary>
-        /// Operands are written "1 2|3": one vector per '|', newest last.
-        /// </summary>
         [Theory]
         [InlineData("ButtonAdd", "1 2|3 5", "4, 7")]
         [InlineData("ButtonSub", "1 2 9|3 5", "-2, -3")]
@@ -332,11 +329,7 @@ namespace GameDevCalc.Tests
         {
             using (Driver D = new Driver())
             {
-                if (Operands.Length > 0)
-                    D.Push(Operands.Split('|'));
-                int Count = D.Stack.Items.Count;
-                D.Click(Button);
-                Assert.Equal(Count + 1, D.Stack.Items.Count);
+                Assert.Equal(1, D.Operate(Button, Operands));
                 Assert.Equal(Result, D.Top.GetShortString());
                 Assert.False(string.IsNullOrEmpty(D.Top.Comment));
             }
@@ -369,14 +362,11 @@ namespace GameDevCalc.Tests
         {
             using (Driver D = new Driver())
             {
-                D.Push("7 -7.5", "3");
-                D.Click("ButtonMod");
+                Assert.Equal(1, D.Operate("ButtonMod", "7 -7.5|3"));
                 Assert.Equal("1, -1.5", D.Top.GetShortString());
                 Assert.Equal("(7, -7.5) mod (3)", D.Top.Comment);
 
-                D.Push("7", "0");
-                D.Click("ButtonMod");
-                Assert.Equal(5, D.Stack.Items.Count);
+                Assert.Equal(0, D.Operate("ButtonMod", "7|0"));
                 Assert.Equal("Division by zero.", D.Info);
                 Assert.True(D.InfoIsRed);
             }

@@ -84,8 +84,8 @@ namespace GameDevCalc.Tests
         }
 
         /// <summary>
-        /// Operands are written "1 2|3": one vector per '|', newest last; "" is a separator.
-        /// An empty message means the operation does nothing and says nothing.
+        /// Operands as Driver.Operate takes them; an empty part, as in "1|", is a separator. An
+        /// empty message means the operation does nothing and says nothing.
         /// </summary>
         [Theory]
         [InlineData("ButtonSqrt", "", "No vectors on the stack.")]
@@ -120,11 +120,7 @@ namespace GameDevCalc.Tests
         {
             using (Driver D = new Driver())
             {
-                if (Operands.Length > 0)
-                    D.Push(Operands.Split('|'));
-                int Count = D.Stack.Items.Count;
-                D.Click(Button);
-                Assert.Equal(Count, D.Stack.Items.Count);
+                Assert.Equal(0, D.Operate(Button, Operands));
                 Assert.Equal(Message, D.Info);
                 Assert.Equal(Message.Length > 0, D.InfoIsRed);
             }
@@ -143,8 +139,7 @@ namespace GameDevCalc.Tests
         {
             using (Driver D = new Driver())
             {
-                D.Push(Rgb);
-                D.Click("ButtonHsb");
+                D.Operate("ButtonHsb", Rgb);
                 Assert.Equal(Hsb, D.Top.GetShortString());
                 D.Click("ButtonRgb");
                 Assert.Equal(Driver.Parse(Rgb).GetShortString(), D.Top.GetShortString());
