@@ -346,7 +346,7 @@ namespace GameDevCalc
             {
                 // Uses the invariant culture, so '.' is the decimal separator whatever the user's
                 // locale.
-                if (!double.TryParse(s.Substring(first_digit, s_index - first_digit), System.Globalization.NumberStyles.Number, Form1.m_InvariantCulture, out x))
+                if (!double.TryParse(s.Substring(first_digit, s_index - first_digit), System.Globalization.NumberStyles.Number | System.Globalization.NumberStyles.AllowExponent, Form1.m_InvariantCulture, out x))
                 {
                     return false;
                 }

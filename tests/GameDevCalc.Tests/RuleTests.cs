@@ -35,6 +35,7 @@ namespace GameDevCalc.Tests
         {
             VectorFormat F = Format("%fx %fx %fx %fx", "%fx %fy %fy %fy", "%fx %fy %fz %fz", "%fx %fy %fz %fw");
             Assert.Equal("1, 2, 3, 4", F.StringToValue("1 2 3 4").GetShortString());
+            Assert.Equal("1E-05, 20, 3, 4", F.StringToValue("1E-05 2e1 3 4").GetShortString());
             F.Format4 = "-";
             Assert.Equal("1, 2, 4", F.StringToValue("1 2 3 4").GetShortString());
             F.Format3 = "-";
