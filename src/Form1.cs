@@ -1586,9 +1586,9 @@ namespace GameDevCalc
 				case OP_1.INT:
 					for (int i = 0; i < v1.ComponentCount; i++)
 					{
-						// The int cast truncates toward zero: -2.7 becomes -2, unlike FLOOR, which
+						// Math.Truncate rounds toward zero: -2.7 becomes -2, unlike FLOOR, which
 						// gives -3.
-						r[i] = (int)v1[i];
+						r[i] = System.Math.Truncate(v1[i]);
 					}
 					Comment = "int(" + v1.GetShortString() + ")";
 					break;
@@ -2609,6 +2609,7 @@ namespace GameDevCalc
 			// the formatted box re-rendered.
 			FormFormats F = new FormFormats();
 			F.ShowDialog(this);
+			F.Dispose();
 
 			if (m_ActiveVectorFormat != null && VectorFormatCollection.Formats.IndexOf(m_ActiveVectorFormat) == -1)
 			{
