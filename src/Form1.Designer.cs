@@ -142,7 +142,7 @@ namespace GameDevCalc
 			this.ListStack.Name = "ListStack";
 			this.ListStack.QueryContinueDrag += new System.Windows.Forms.QueryContinueDragEventHandler(this.ListStack_QueryContinueDrag);
 			this.ListStack.MouseUp += new System.Windows.Forms.MouseEventHandler(this.ListStack_MouseUp);
-			this.ListStack.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.listBox1_DrawItem);
+			this.ListStack.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.List_DrawItem);
 			this.ListStack.DragOver += new System.Windows.Forms.DragEventHandler(this.ListStack_DragOver);
 			this.ListStack.DragDrop += new System.Windows.Forms.DragEventHandler(this.ListStack_DragDrop);
 			this.ListStack.MouseMove += new System.Windows.Forms.MouseEventHandler(this.ListStack_MouseMove);
@@ -158,7 +158,7 @@ namespace GameDevCalc
 			this.ListMemory.FormattingEnabled = true;
 			this.ListMemory.Name = "ListMemory";
 			this.ListMemory.MouseUp += new System.Windows.Forms.MouseEventHandler(this.ListMemory_MouseUp);
-			this.ListMemory.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.listBox1_DrawItem);
+			this.ListMemory.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.List_DrawItem);
 			this.ListMemory.DragOver += new System.Windows.Forms.DragEventHandler(this.ListMemory_DragOver);
 			this.ListMemory.DragDrop += new System.Windows.Forms.DragEventHandler(this.ListMemory_DragDrop);
 			this.ListMemory.MouseMove += new System.Windows.Forms.MouseEventHandler(this.ListMemory_MouseMove);

@@ -460,7 +460,7 @@ namespace GameDevCalc
 		/// three or more components get a colour swatch one item-height square on the left. Text
 		/// always starts one item-height in, so vectors with and without a swatch line up.
 		/// </summary>
-		private void listBox1_DrawItem(object sender, DrawItemEventArgs e)
+		private void List_DrawItem(object sender, DrawItemEventArgs e)
 		{
 			if (e.Index == -1)
 				return;

@@ -508,7 +508,7 @@ namespace GameDevCalc.Tests
                 Rectangle Row = new Rectangle(0, 0, 200, 16);
                 Func<int, Color> Draw = Index =>
                 {
-                    Driver.Call(D.Form, "listBox1_DrawItem", D.Stack, new DrawItemEventArgs(G, D.Stack.Font, Row, Index, DrawItemState.None));
+                    Driver.Call(D.Form, "List_DrawItem", D.Stack, new DrawItemEventArgs(G, D.Stack.Font, Row, Index, DrawItemState.None));
                     return B.GetPixel(8, 8);
                 };
                 int Swatch = Color.FromArgb(255, 127, 0).ToArgb();
