@@ -2146,7 +2146,7 @@ namespace GameDevCalc
 					{
 						r[i] = v1[i] - v2[i];
 					}
-					Comment = "(" + v1.GetShortString() + ") - (" + v2.GetShortString() + ")"; ;
+					Comment = "(" + v1.GetShortString() + ") - (" + v2.GetShortString() + ")";
 					break;
 
 				case OP_2.MUL:
